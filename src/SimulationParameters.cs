@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
@@ -229,6 +230,80 @@ namespace GeneTracker
         /// </summary>
         private void updateFields(object sender, EventArgs e)
         {
+            updateFields();
+        }
+
+        /// <summary>
+        /// Shows the growth rate as a percent and the final population size it gives.
+        /// </summary>
+        public void updateFields()
+        {
+            float growth = getTextBoxFloat(growthRate);
+            growthRate.Text = growth.ToString("0.00", CultureInfo.InvariantCulture) + "%";
+            finalPopulation.Text = Globals.finalPopulationText(getTextBoxInt(maleCount), getTextBoxInt(femaleCount), growth, getTextBoxInt(generations));
+        }
+
+        /// <summary>
+        /// A new simulation from the fields, with copies of the stored distributions.
+        /// </summary>
+        public unsafe Simulation* getSimulation()
+        {
+            Simulation* sim = Globals.Simulation_new();
+            sim->maleCount = getTextBoxInt(maleCount);
+            sim->femaleCount = getTextBoxInt(femaleCount);
+            sim->generations = getTextBoxInt(generations);
+            sim->useGrowthRate = useGrowthRate.Checked;
+            sim->growthRate = getTextBoxFloat(growthRate);
+            sim->dynamicSexRatio = dynamicSexRatio.Checked;
+            sim->sexRatioSkew = getTrackBarPercent(sexRatioSkew);
+            sim->enableCrossover = enableCrossover.Checked;
+            sim->crossoverSites = getTextBoxInt(crossoverSites);
+            sim->maleCrossover = getTrackBarPercent(maleCrossover);
+            sim->femaleCrossover = getTrackBarPercent(femaleCrossover);
+            sim->malesReproducing = getTrackBarPercent(malesReproducing);
+            sim->femalesReproducing = getTrackBarPercent(femalesReproducing);
+            sim->mateChoice = mateChoiceDominance.Checked ? Globals.MATE_DOMINANCE : Globals.MATE_RANDOM;
+            sim->distribution = distribEqual.Checked ? Globals.DISTRIB_EQUAL : distribRandom.Checked ? Globals.DISTRIB_RANDOM : Globals.DISTRIB_TRIANGULAR;
+            sim->heritableDominance = heritableDominance.Checked;
+            sim->percentInherited = getTrackBarPercent(percentInherited);
+            sim->reapplyDistribution = reapplyDistribution.Checked;
+            sim->maleDist = Globals.Vector_copy(storedMaleDist);
+            sim->femaleDist = Globals.Vector_copy(storedFemaleDist);
+            return sim;
+        }
+
+        /// <summary>
+        /// Fills the fields from the simulation and stores copies of its distributions. No
+        /// pointer to it is kept: callers free it.
+        /// </summary>
+        public unsafe void setSimulation(Simulation* sim)
+        {
+            maleCount.Text = sim->maleCount.ToString();
+            femaleCount.Text = sim->femaleCount.ToString();
+            generations.Text = sim->generations.ToString();
+            useGrowthRate.Checked = sim->useGrowthRate;
+            growthRate.Text = sim->growthRate.ToString(CultureInfo.InvariantCulture);
+            dynamicSexRatio.Checked = sim->dynamicSexRatio;
+            setTrackBarPercent(sexRatioSkew, sim->sexRatioSkew);
+            enableCrossover.Checked = sim->enableCrossover;
+            crossoverSites.Text = sim->crossoverSites.ToString();
+            setTrackBarPercent(maleCrossover, sim->maleCrossover);
+            setTrackBarPercent(femaleCrossover, sim->femaleCrossover);
+            setTrackBarPercent(malesReproducing, sim->malesReproducing);
+            setTrackBarPercent(femalesReproducing, sim->femalesReproducing);
+            mateChoiceDominance.Checked = sim->mateChoice == Globals.MATE_DOMINANCE;
+            mateChoiceRandom.Checked = sim->mateChoice != Globals.MATE_DOMINANCE;
+            distribTriangular.Checked = sim->distribution == Globals.DISTRIB_TRIANGULAR;
+            distribEqual.Checked = sim->distribution == Globals.DISTRIB_EQUAL;
+            distribRandom.Checked = sim->distribution == Globals.DISTRIB_RANDOM;
+            heritableDominance.Checked = sim->heritableDominance;
+            setTrackBarPercent(percentInherited, sim->percentInherited);
+            reapplyDistribution.Checked = sim->reapplyDistribution;
+            directlyInherited.Checked = !sim->reapplyDistribution;
+            Globals.Vector_free(storedMaleDist);
+            Globals.Vector_free(storedFemaleDist);
+            storedMaleDist = Globals.Vector_copy(sim->maleDist);
+            storedFemaleDist = Globals.Vector_copy(sim->femaleDist);
             updateFields();
         }
 
@@ -1318,6 +1393,7 @@ namespace GeneTracker
             maleCrossover_Scroll(sender, e);
             femaleCrossover_Scroll(sender, e);
             percentInherited_Scroll(sender, e);
+            sexRatioSkew_Scroll(sender, e);
         }
 
         private void useSexRatioSkew_CheckedChanged(object sender, EventArgs e)
@@ -1385,6 +1461,61 @@ namespace GeneTracker
 
         private void distribRandom_CheckedChanged(object sender, EventArgs e)
         {
+        }
+
+        private void helpHelp_Click(object sender, EventArgs e)
+        {
+            Globals.doHelpHelp();
+        }
+
+        private unsafe void viewProcreationTable_Click(object sender, EventArgs e)
+        {
+            if (errorsFound())
+                return;
+            // The founders' dominance is drawn anew for the chosen distribution and stored, so
+            // that the next run uses the values shown.
+            Globals.Vector_free(storedMaleDist);
+            Globals.Vector_free(storedFemaleDist);
+            storedMaleDist = null;
+            storedFemaleDist = null;
+            Simulation* simPtr = getSimulation();
+            Globals.Simulation_founders(simPtr);
+            storedMaleDist = Globals.Vector_copy(simPtr->maleDist);
+            storedFemaleDist = Globals.Vector_copy(simPtr->femaleDist);
+            DebugView table = new DebugView(simPtr);
+            table.Text = "Initial Distribution";
+            table.Show();
+            Globals.Simulation_free(simPtr);
+        }
+
+        private void sexRatioSkew_Scroll(object sender, EventArgs e)
+        {
+            sexRatioSkewPercent.Text = sexRatioSkew.Value + "%";
+        }
+
+        private void malesReproducing_Scroll(object sender, EventArgs e)
+        {
+            maleMatingPercent.Text = malesReproducing.Value + "%";
+        }
+
+        private void femalesReproducing_Scroll(object sender, EventArgs e)
+        {
+            femaleMatingPercent.Text = femalesReproducing.Value + "%";
+        }
+
+        private void maleCrossover_Scroll(object sender, EventArgs e)
+        {
+            maleCrossoverPercent.Text = maleCrossover.Value + "%";
+        }
+
+        private void femaleCrossover_Scroll(object sender, EventArgs e)
+        {
+            femaleCrossoverPercent.Text = femaleCrossover.Value + "%";
+        }
+
+        private void percentInherited_Scroll(object sender, EventArgs e)
+        {
+            inheritedPercent.Text = percentInherited.Value + "%";
         }
         #endregion
 

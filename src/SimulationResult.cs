@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -274,6 +275,210 @@ namespace GeneTracker {
 					break;
 			}
 			selectDefaultPeople();
+		}
+
+		/// <summary>
+		/// Sets the simulation to show (freed when this window is disposed) and lists its built generations.
+		/// </summary>
+		public unsafe void setSimulation(Simulation *sim) {
+			simulation = sim;
+			prevGeneration = -1; //no generation's people are listed yet
+			generationBox.Items.Clear();
+			for(int g = 0; g < sim[0].lastBuiltGeneration; ++g) {
+				generationBox.Items.Add((g + 1).ToString());
+			}
+		}
+
+		/// <summary>
+		/// Lists the people of the selected generation in the male and female boxes and redraws.
+		/// </summary>
+		public unsafe void generationChanged() {
+			// The boxes are refilled only for another generation, so the direct call that
+			// follows a change keeps the people selected by the first.
+			if(generationBox.SelectedIndex != prevGeneration) {
+				prevGeneration = generationBox.SelectedIndex;
+				Generation *gen = &simulation[0].generation[prevGeneration];
+				maleBox.Items.Clear();
+				femaleBox.Items.Clear();
+				for(int i = 0; i < gen[0].maleCount; ++i) {
+					maleBox.Items.Add((i + 1).ToString());
+				}
+				for(int i = 0; i < gen[0].femaleCount; ++i) {
+					femaleBox.Items.Add((i + 1).ToString());
+				}
+			}
+			selectDefaultPeople();
+			redrawGraphics();
+		}
+
+		/// <summary>
+		/// Selects the first male and the first female where none is selected.  Views 6 and 7 show one person, so there
+		/// a male is selected only where no female is.
+		/// </summary>
+		public void selectDefaultPeople() {
+			bool onePerson = getOutput() >= 6;
+			if(maleBox.SelectedIndex < 0 && !(onePerson && femaleBox.SelectedIndex >= 0)) {
+				maleSelect(0);
+			}
+			if(femaleBox.SelectedIndex < 0 && !onePerson) {
+				femaleSelect(0);
+			}
+		}
+
+		/// <summary>
+		/// The founder ids of the selected male and female, who are founders in the views that cover every generation.
+		/// </summary>
+		private unsafe int[] selectedFounders() {
+			List<int> founders = new List<int>();
+			if(maleBox.SelectedIndex >= 0) {
+				founders.Add(maleBox.SelectedIndex);
+			}
+			if(femaleBox.SelectedIndex >= 0) {
+				founders.Add(simulation[0].maleCount + femaleBox.SelectedIndex);
+			}
+			return founders.ToArray();
+		}
+
+		private unsafe string[] founderNames(int[] founders) {
+			string[] names = new string[founders.Length];
+			for(int i = 0; i < founders.Length; ++i) {
+				names[i] = Globals.Simulation_founderName(simulation, founders[i]);
+			}
+			return names;
+		}
+
+		private unsafe Color[] founderColors(int[] founders) {
+			Color[] colors = new Color[founders.Length];
+			for(int i = 0; i < founders.Length; ++i) {
+				colors[i] = GeneTrackerGraphics.founderColor(founders[i], simulation[0].maleCount + simulation[0].femaleCount);
+			}
+			return colors;
+		}
+
+		/// <summary>
+		/// The selected person of the selected generation, or null.
+		/// </summary>
+		private unsafe Person *selectedPerson() {
+			Generation *gen = &simulation[0].generation[generationBox.SelectedIndex];
+			if(maleBox.SelectedIndex >= 0) {
+				return &gen[0].males[maleBox.SelectedIndex];
+			}
+			return femaleBox.SelectedIndex >= 0 ? &gen[0].females[femaleBox.SelectedIndex] : null;
+		}
+
+		/// <summary>
+		/// Draws the gene spread (or gene info) of the selected founders over every generation, a line each.
+		/// </summary>
+		private unsafe void drawFounderGraph(string title, bool spread) {
+			int[] founders = selectedFounders();
+			double[] spreadShares = new double[simulation[0].maleCount + simulation[0].femaleCount];
+			double[] infoShares = new double[spreadShares.Length];
+			double[][] series = new double[founders.Length][];
+			for(int s = 0; s < founders.Length; ++s) {
+				series[s] = new double[simulation[0].lastBuiltGeneration];
+			}
+			for(int g = 0; g < simulation[0].lastBuiltGeneration; ++g) {
+				Globals.Generation_founderShares(simulation, g, spreadShares, infoShares);
+				for(int s = 0; s < founders.Length; ++s) {
+					series[s][g] = (spread ? spreadShares : infoShares)[founders[s]];
+				}
+			}
+			gtg.drawGraph(title, 0, series, founderColors(founders), founderNames(founders), false);
+		}
+
+		public void drawGeneSpreadGraph() {
+			drawFounderGraph("% of the population having genes from the founders", true);
+		}
+
+		public void drawGeneInfoGraph() {
+			drawFounderGraph("% of the gene data from the founders", false);
+		}
+
+		/// <summary>
+		/// Draws the percent of each later generation that descends from the selected male and female.
+		/// </summary>
+		public unsafe void drawDescendantGraph() {
+			int g = generationBox.SelectedIndex;
+			List<double[]> series = new List<double[]>();
+			List<string> names = new List<string>();
+			List<Color> colors = new List<Color>();
+			if(maleBox.SelectedIndex >= 0) {
+				series.Add(Globals.Simulation_descendants(simulation, g, true, maleBox.SelectedIndex));
+				names.Add("Male " + (maleBox.SelectedIndex + 1));
+				colors.Add(Color.Blue);
+			}
+			if(femaleBox.SelectedIndex >= 0) {
+				series.Add(Globals.Simulation_descendants(simulation, g, false, femaleBox.SelectedIndex));
+				names.Add("Female " + (femaleBox.SelectedIndex + 1));
+				colors.Add(Color.Red);
+			}
+			gtg.drawGraph("% of each generation descended from the selected people of generation " + (g + 1), g + 1,
+				series.ToArray(), colors.ToArray(), names.ToArray(), false);
+		}
+
+		/// <summary>
+		/// Draws each generation's share of gene data from male and from female founders, the selected founders' parts darkened.
+		/// </summary>
+		public unsafe void drawSexRatioGraph() {
+			int maleFounders = simulation[0].maleCount;
+			double[] spreadShares = new double[maleFounders + simulation[0].femaleCount];
+			double[] infoShares = new double[spreadShares.Length];
+			double[][] series = new double[4][];
+			for(int s = 0; s < 4; ++s) {
+				series[s] = new double[simulation[0].lastBuiltGeneration];
+			}
+			for(int g = 0; g < simulation[0].lastBuiltGeneration; ++g) {
+				Globals.Generation_founderShares(simulation, g, spreadShares, infoShares);
+				for(int founder = 0; founder < infoShares.Length; ++founder) {
+					series[founder < maleFounders ? 1 : 2][g] += infoShares[founder];
+				}
+				if(maleBox.SelectedIndex >= 0) {
+					series[0][g] = infoShares[maleBox.SelectedIndex];
+					series[1][g] -= series[0][g];
+				}
+				if(femaleBox.SelectedIndex >= 0) {
+					series[3][g] = infoShares[maleFounders + femaleBox.SelectedIndex];
+					series[2][g] -= series[3][g];
+				}
+			}
+			gtg.drawGraph("% of the gene data from male (blue) and female (red) founders", 0, series,
+				new Color[] {Color.DarkBlue, Color.LightSteelBlue, Color.LightPink, Color.DarkRed},
+				new string[] {"Selected male founder", "Male founders", "Female founders", "Selected female founder"}, true);
+		}
+
+		/// <summary>
+		/// Draws the selected person's left and right halves, one colour a founder.
+		/// </summary>
+		public unsafe void drawChromosome() {
+			Person *person = selectedPerson();
+			if(person != null) {
+				int[] founders = new int[simulation[0].maleCount + simulation[0].femaleCount];
+				for(int i = 0; i < founders.Length; ++i) {
+					founders[i] = i;
+				}
+				gtg.drawChromosome("Chromosome of the selected person", simulation[0].crossoverSites, person[0].left, person[0].right,
+					founderNames(founders), founderColors(founders));
+			}
+		}
+
+		/// <summary>
+		/// Draws the selected person's percent of gene data from each founder that contributed.
+		/// </summary>
+		public unsafe void drawFounderPercents() {
+			Person *person = selectedPerson();
+			if(person != null) {
+				double[] percents = Globals.Person_founderPercents(simulation, person);
+				List<int> founders = new List<int>();
+				List<double> shares = new List<double>();
+				for(int founder = 0; founder < percents.Length; ++founder) {
+					if(percents[founder] > 0) {
+						founders.Add(founder);
+						shares.Add(percents[founder]);
+					}
+				}
+				gtg.drawPercentBars("% of the selected person's gene data from each founder", founderNames(founders.ToArray()),
+					shares.ToArray(), founderColors(founders.ToArray()));
+			}
 		}
 
 		#region Windows Form Designer generated code
@@ -773,7 +978,7 @@ namespace GeneTracker {
 		}
 
 		private void fileOpen_Click(object sender, EventArgs e) {
-			Module1.doFileOpen();
+			Globals.doFileOpen();
 		}
 
 		private void fileClose_Click(object sender, EventArgs e) {
@@ -781,7 +986,7 @@ namespace GeneTracker {
 		}
 
 		private unsafe void fileSave_Click(object sender, System.EventArgs e) {
-			Module1.doFileSave(simulation);
+			Globals.doFileSave(simulation);
 		}
 
 		private void SimulationResult_Load(object sender, System.EventArgs e) {
@@ -814,6 +1019,38 @@ namespace GeneTracker {
 			new AboutBox().Show();
 		}
 
+		private void outputImage_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) {
+			coordinates.Text = gtg.describe(e.X, e.Y);
+		}
+
+		private unsafe void maleSpecialBox_SelectedIndexChanged(object sender, System.EventArgs e) {
+			if(maleSpecialBox.SelectedIndex >= 0) { //a cleared box selects nothing
+				int founder = Globals.Simulation_specialFounder(simulation, maleSpecialBox.SelectedIndex, true);
+				generationSelect(0);
+				maleSelect(founder);
+			}
+		}
+
+		private unsafe void femaleSpecialBox_SelectedIndexChanged(object sender, System.EventArgs e) {
+			if(femaleSpecialBox.SelectedIndex >= 0) {
+				int founder = Globals.Simulation_specialFounder(simulation, femaleSpecialBox.SelectedIndex, false);
+				generationSelect(0);
+				femaleSelect(founder);
+			}
+		}
+
+		private unsafe void fileExportSpreadsheet_Click(object sender, System.EventArgs e) {
+			SaveFileDialog saveSheet = new SaveFileDialog();
+			saveSheet.Filter = "Spreadsheet (*.csv)|*.csv|All Files (*.*)|*.*";
+			if(saveSheet.ShowDialog() == DialogResult.OK) {
+				Globals.Simulation_exportSpreadsheet(simulation, saveSheet.FileName);
+			}
+		}
+
+		private void helpHelp_Click(object sender, EventArgs e) {
+			Globals.doHelpHelp();
+		}
+
 		private void outputImage_MouseLeave(object sender, System.EventArgs e)
 		{
 			coordinates.Text = "";
@@ -828,7 +1065,7 @@ namespace GeneTracker {
 					// The simulation data is freed only on an explicit dispose, never from the
 					// finalizer path.
 					if(this.simulation != null) {
-						Module1.Simulation_free(simulation, this);
+						Globals.Simulation_free(simulation, this);
 					}
 					if(this.components != null) {
 						this.components.Dispose();

@@ -30,14 +30,14 @@ namespace GeneTracker
 		public unsafe int getTextBoxInt(TextBox textBox)
 		{
 			IntPtr hglobal = Marshal.StringToHGlobalAnsi(textBox.Text);
-			int result = Module1.atoi((sbyte*)((void*)hglobal));
+			int result = Globals.atoi((sbyte*)((void*)hglobal));
 			return result;
 		}
 
 		public unsafe float getTextBoxFloat(TextBox textBox)
 		{
 			IntPtr hglobal = Marshal.StringToHGlobalAnsi(textBox.Text);
-			float result = (float)Module1.atof((sbyte*)((void*)hglobal));
+			float result = (float)Globals.atof((sbyte*)((void*)hglobal));
 			return result;
 		}
 
@@ -57,26 +57,26 @@ namespace GeneTracker
 		public unsafe bool errorsFound()
 		{
 			IntPtr hglobal = Marshal.StringToHGlobalAnsi(this.maleCount.Text);
-			int num = Module1.atoi((sbyte*)((void*)hglobal));
+			int num = Globals.atoi((sbyte*)((void*)hglobal));
 			bool result;
 			if ((ulong)(num - 1) <= 499999UL)
 			{
 				IntPtr hglobal2 = Marshal.StringToHGlobalAnsi(this.femaleCount.Text);
-				num = Module1.atoi((sbyte*)((void*)hglobal2));
+				num = Globals.atoi((sbyte*)((void*)hglobal2));
 				if ((ulong)(num - 1) <= 499999UL)
 				{
 					IntPtr hglobal3 = Marshal.StringToHGlobalAnsi(this.generations.Text);
-					num = Module1.atoi((sbyte*)((void*)hglobal3));
+					num = Globals.atoi((sbyte*)((void*)hglobal3));
 					if ((ulong)(num - 2) <= 9998UL)
 					{
 						IntPtr hglobal4 = Marshal.StringToHGlobalAnsi(this.crossoverSites.Text);
-						num = Module1.atoi((sbyte*)((void*)hglobal4));
+						num = Globals.atoi((sbyte*)((void*)hglobal4));
 						if ((ulong)(num - 1) <= 29999UL)
 						{
 							if (this.useGrowthRate.Checked)
 							{
 								IntPtr hglobal5 = Marshal.StringToHGlobalAnsi(this.growthRate.Text);
-								float num2 = (float)Module1.atof((sbyte*)((void*)hglobal5));
+								float num2 = (float)Globals.atof((sbyte*)((void*)hglobal5));
 								if ((double)num2 < -100.0 || (double)num2 > 100.0)
 								{
 									MessageBox.Show("Growth rate must be a value between -100% and +100%.\n\n(We recommend less than 5% growth rate for a generation count over 20.)", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -85,11 +85,11 @@ namespace GeneTracker
 								}
 								num2 = (float)((double)num2 / 100.0 + 1.0);
 								IntPtr hglobal6 = Marshal.StringToHGlobalAnsi(this.maleCount.Text);
-								int num3 = Module1.atoi((sbyte*)((void*)hglobal6));
+								int num3 = Globals.atoi((sbyte*)((void*)hglobal6));
 								IntPtr hglobal7 = Marshal.StringToHGlobalAnsi(this.femaleCount.Text);
-								int num4 = Module1.atoi((sbyte*)((void*)hglobal7));
+								int num4 = Globals.atoi((sbyte*)((void*)hglobal7));
 								IntPtr hglobal8 = Marshal.StringToHGlobalAnsi(this.generations.Text);
-								num = Module1.atoi((sbyte*)((void*)hglobal8));
+								num = Globals.atoi((sbyte*)((void*)hglobal8));
 								for (int i = 0; i < num; i++)
 								{
 									num3 = (int)((double)((float)num3) * (double)num2 + 0.5);
@@ -966,6 +966,7 @@ namespace GeneTracker
 			this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
 			base.Name = "Tutorial1";
 			this.Text = "Tutorial";
+			this.KeyPreview = true;
 			base.KeyDown += this.Tutorial1_KeyDown;
 			this.tabControler.ResumeLayout(false);
 			this.FoundingTab.ResumeLayout(false);
@@ -1053,7 +1054,7 @@ namespace GeneTracker
 				simulationParameters = new SimulationParameters();
 			}
 			simulationParameters.Show();
-			Module1.Simulation_free(simulation);
+			Globals.Simulation_free(simulation);
 			base.Close();
 		}
 
@@ -1072,7 +1073,7 @@ namespace GeneTracker
 			bool flag = e.KeyCode == Keys.Insert;
 			if (flag)
 			{
-				Module1.doHelpHelp();
+				Globals.doHelpHelp();
 			}
 		}
 
