@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Text;
@@ -7,14 +8,33 @@ using System.Windows.Forms;
 namespace GeneTracker
 {
     /// <summary>
-    /// A window of text: a simulation's parameters and every person of its generations, or the help.
+    /// A window of text: the help, or a simulation's parameters above a list of every person of
+    /// its generations.
     /// </summary>
     public unsafe class DebugView : Form
     {
         private TextBox contents;
+        private ListView people;
+        private string[][] rows;
 
         public DebugView(Simulation* sim) : this("Detailed Result Data", describe(sim))
         {
+            // the rows are copied, since the simulation may be freed while the window is open;
+            // the list makes an item only when it shows it
+            rows = personRows(sim);
+            people = new ListView();
+            people.View = View.Details;
+            people.FullRowSelect = true;
+            people.VirtualMode = true;
+            people.Dock = DockStyle.Fill;
+            foreach (string column in (Globals.PERSON_COLUMNS + ",Left half,Right half").Split(','))
+                people.Columns.Add(column, column.EndsWith("half") ? 250 : 70);
+            people.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(people_RetrieveVirtualItem);
+            people.VirtualListSize = rows.Length;
+            contents.Dock = DockStyle.Top;
+            contents.Height = 165;
+            Controls.Add(people);
+            people.BringToFront();
         }
 
         public DebugView(string title, string text)
@@ -38,6 +58,11 @@ namespace GeneTracker
             contents.Select(0, 0); //nothing selected on opening
         }
 
+        private void people_RetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
+        {
+            e.Item = new ListViewItem(rows[e.ItemIndex]);
+        }
+
         private static string onOff(bool on)
         {
             return on ? "on" : "off";
@@ -49,7 +74,7 @@ namespace GeneTracker
         }
 
         /// <summary>
-        /// The parameters, then a row a person with its segments (first site, last site and founder).
+        /// The parameters of the simulation.
         /// </summary>
         private static string describe(Simulation* sim)
         {
@@ -64,30 +89,27 @@ namespace GeneTracker
             text.AppendLine("Dominance inherited: " + onOff(sim->heritableDominance) + ", " + percent(sim->percentInherited));
             text.AppendLine("Future generations: " + (sim->reapplyDistribution ? "Reapply Distribution" : "Directly Inherited Dominance"));
             text.AppendLine("Generations built: " + sim->lastBuiltGeneration);
-            text.AppendLine();
-            text.AppendLine(columns(Globals.PERSON_COLUMNS) + "Left half / Right half");
+            return text.ToString();
+        }
+
+        /// <summary>
+        /// A row a person of every built generation, with its segments (first site, last site
+        /// and founder).
+        /// </summary>
+        private static string[][] personRows(Simulation* sim)
+        {
+            List<string[]> rows = new List<string[]>();
             for (int g = 0; g < sim->lastBuiltGeneration; ++g)
             {
                 Generation* gen = &sim->generation[g];
                 for (int p = 0; p < gen->maleCount + gen->femaleCount; ++p)
                 {
                     Person* person = Globals.Generation_person(gen, p);
-                    text.Append(columns(Globals.Person_row(g, p < gen->maleCount, p < gen->maleCount ? p : p - gen->maleCount, person, ",")));
-                    text.AppendLine(segments(sim, person->left) + " / " + segments(sim, person->right));
+                    string row = Globals.Person_row(g, p < gen->maleCount, p < gen->maleCount ? p : p - gen->maleCount, person, ",");
+                    rows.Add((row + "," + segments(sim, person->left) + "," + segments(sim, person->right)).Split(','));
                 }
             }
-            return text.ToString();
-        }
-
-        /// <summary>
-        /// The comma separated fields, each padded to one width.
-        /// </summary>
-        private static string columns(string row)
-        {
-            StringBuilder text = new StringBuilder();
-            foreach (string field in row.Split(','))
-                text.Append(field.PadRight(11));
-            return text.ToString();
+            return rows.ToArray();
         }
 
         private static string segments(Simulation* sim, Chromosome chromosome)

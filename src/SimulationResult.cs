@@ -825,7 +825,7 @@ namespace GeneTracker {
 			this.coordinates.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.coordinates.Location = new System.Drawing.Point(12, 176);
 			this.coordinates.Name = "coordinates";
-			this.coordinates.Size = new System.Drawing.Size(640, 12);
+			this.coordinates.Size = new System.Drawing.Size(640, 14);
 			this.coordinates.TabIndex = 15;
 			this.coordinates.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -1008,7 +1008,7 @@ namespace GeneTracker {
 					int prevHeight = outputImage.Height, prevWidth = outputImage.Width;
 					outputImage.Width = 1024; outputImage.Height = 768;
 					this.redrawGraphics();
-					outputImage.Image.Save(saveBitmap.FileName);
+					outputImage.Image.Save(saveBitmap.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
 					outputImage.Width = prevWidth; outputImage.Height = prevHeight;
 					this.redrawGraphics();
 				}

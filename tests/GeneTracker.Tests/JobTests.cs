@@ -26,14 +26,15 @@ namespace GeneTracker.Tests
 
         private static string[][] personRows(DebugView view)
         {
-            System.Collections.Generic.List<string[]> rows = new System.Collections.Generic.List<string[]>();
-            foreach (string line in Ui.get<TextBox>(view, "contents").Text.Split('\n'))
+            ListView people = Ui.get<ListView>(view, "people");
+            string[][] rows = new string[people.VirtualListSize][];
+            for (int i = 0; i < rows.Length; ++i)
             {
-                string[] fields = line.Split(new char[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries);
-                if (fields.Length > 6 && (fields[1] == "Male" || fields[1] == "Female"))
-                    rows.Add(fields);
+                rows[i] = new string[people.Items[i].SubItems.Count];
+                for (int column = 0; column < rows[i].Length; ++column)
+                    rows[i][column] = people.Items[i].SubItems[column].Text;
             }
-            return rows.ToArray();
+            return rows;
         }
 
         [Fact]
