@@ -80,7 +80,8 @@ namespace GeneTracker
         /// </summary>
         public void drawGraph(string title, int first, double[][] series, Color[] colors, string[] names, bool stacked)
         {
-            Graphics graphics = begin(title, MAP_GRAPH, series.Length > 0 ? series[0].Length : 0);
+            int columns = series.Length > 0 ? series[0].Length : 0;
+            Graphics graphics = begin(title, MAP_GRAPH, columns);
             this.first = first;
             float column = plot.Width / count;
             for (int percent = 0; percent <= 100; percent += 25)
@@ -89,10 +90,10 @@ namespace GeneTracker
                 graphics.DrawLine(Pens.LightGray, plot.Left, y, plot.Right, y);
                 graphics.DrawString(percent + "%", font, Brushes.Black, 5, y - 7);
             }
-            for (int i = 0; i < count; i += Math.Max(1, count / 10))
+            for (int i = 0; i < columns; i += Math.Max(1, columns / 10))
                 graphics.DrawString((first + i + 1).ToString(), font, Brushes.Black, plot.Left + column * i, plot.Bottom + 5);
             graphics.DrawString("Generation", font, Brushes.Black, plot.Right - 60, plot.Bottom + 15);
-            for (int i = 0; i < count && stacked; ++i)
+            for (int i = 0; i < columns && stacked; ++i)
             {
                 double bottom = 0;
                 for (int s = 0; s < series.Length; ++s)
