@@ -134,23 +134,30 @@ namespace GeneTracker
         }
 
         /// <summary>
+        /// The indexes of the keys, the largest key first (ties in index order).
+        /// </summary>
+        public static int[] rank(double[] keys)
+        {
+            int[] order = new int[keys.Length];
+            for (int i = 0; i < keys.Length; ++i)
+                order[i] = i;
+            Array.Sort(order, delegate(int a, int b)
+            {
+                int compare = keys[b].CompareTo(keys[a]);
+                return compare != 0 ? compare : a.CompareTo(b);
+            });
+            return order;
+        }
+
+        /// <summary>
         /// The people's indexes, the most dominant first (ties in index order).
         /// </summary>
         public static int[] Person_rank(Person* people, int count)
         {
-            float[] dominance = new float[count];
-            int[] order = new int[count];
+            double[] dominance = new double[count];
             for (int i = 0; i < count; ++i)
-            {
                 dominance[i] = people[i].dominance;
-                order[i] = i;
-            }
-            Array.Sort(order, delegate(int a, int b)
-            {
-                int compare = dominance[b].CompareTo(dominance[a]);
-                return compare != 0 ? compare : a.CompareTo(b);
-            });
-            return order;
+            return rank(dominance);
         }
 
         /// <summary>
@@ -166,7 +173,6 @@ namespace GeneTracker
             for (int r = 0; r < parents; ++r)
                 sum += people[order[r]].dominance;
             double[] remainder = new double[parents];
-            int[] byRemainder = new int[parents];
             int given = 0;
             for (int r = 0; r < count; ++r)
             {
@@ -177,14 +183,9 @@ namespace GeneTracker
                     people[order[r]].children = (int)share;
                     given += (int)share;
                     remainder[r] = share - (int)share;
-                    byRemainder[r] = r;
                 }
             }
-            Array.Sort(byRemainder, delegate(int a, int b)
-            {
-                int compare = remainder[b].CompareTo(remainder[a]);
-                return compare != 0 ? compare : a.CompareTo(b);
-            });
+            int[] byRemainder = rank(remainder);
             for (int k = 0; given + k < total; ++k)
                 people[order[byRemainder[k]]].children++;
         }
@@ -229,19 +230,10 @@ namespace GeneTracker
             {
                 // children of the more dominant parents come first, each male with the skew's
                 // chance while male places remain
-                float[] parentDominance = new float[total];
-                int[] order = new int[total];
+                double[] parentDominance = new double[total];
                 for (int c = 0; c < total; ++c)
-                {
                     parentDominance[c] = parents->males[fathers[c]].dominance + parents->females[mothers[c]].dominance;
-                    order[c] = c;
-                }
-                Array.Sort(order, delegate(int a, int b)
-                {
-                    int compare = parentDominance[b].CompareTo(parentDominance[a]);
-                    return compare != 0 ? compare : a.CompareTo(b);
-                });
-                foreach (int c in order)
+                foreach (int c in rank(parentDominance))
                 {
                     male[c] = malesLeft > 0 && (femalesLeft == 0 || random.NextDouble() < sim->sexRatioSkew);
                     if (male[c])
