@@ -198,6 +198,15 @@ namespace GeneTracker.Tests
         }
 
         [Fact]
+        public void ParametersWindowShowsEveryBoxWhole()
+        {
+            SimulationParameters form = new SimulationParameters();
+            form.Show();
+            Rectangle room = new Rectangle(Point.Empty, form.MaximumSize - (form.Size - form.ClientSize)); //the most the window can show
+            foreach (Control control in form.Controls)
+                Assert.True(room.Contains(control.Bounds), control.Name + " is cut off");
+        }
+        [Fact]
         public void HelpAndAboutOpenFromTheMenusTheKeyAndThePictures()
         {
             SimulationParameters form = new SimulationParameters();
