@@ -91,7 +91,10 @@ namespace GeneTracker
                 graphics.DrawString(percent + "%", font, Brushes.Black, 5, y - 7);
             }
             for (int i = 0; i < columns; i += Math.Max(1, columns / 10))
-                graphics.DrawString((first + i + 1).ToString(), font, Brushes.Black, plot.Left + column * i, plot.Bottom + 5);
+            {
+                string number = (first + i + 1).ToString();
+                graphics.DrawString(number, font, Brushes.Black, plot.Left + column * (i + 0.5f) - graphics.MeasureString(number, font).Width / 2, plot.Bottom + 5);
+            }
             graphics.DrawString("Generation", font, Brushes.Black, plot.Right - 60, plot.Bottom + 15);
             for (int i = 0; i < columns && stacked; ++i)
             {

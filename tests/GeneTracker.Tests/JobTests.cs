@@ -316,11 +316,25 @@ namespace GeneTracker.Tests
         }
 
         [Fact]
-        public void CoordinatesFollowTheMouseOverAGraph()
+        public void CoordinatesNameTheGenerationWhoseNumberStandsUnderTheMouse()
         {
             SimulationResult result = showResults(10);
-            int bottom = Ui.get<PictureBox>(result, "outputImage").Height - 50; //the graph's 0% line
-            Ui.call(result, "outputImage_MouseMove", new MouseEventArgs(MouseButtons.None, 0, 60, bottom, 0));
+            Bitmap graph = (Bitmap)Ui.get<PictureBox>(result, "outputImage").Image;
+            int bottom = graph.Height - 50; //the graph's 0% line
+            float column = (graph.Width - 70) / 10f, middle = 50 + column / 2;
+
+            // the number under the first generation's column stands centred under its point
+            float sum = 0;
+            int dark = 0;
+            for (int x = 50; x < 50 + column; ++x)
+                for (int y = bottom + 5; y < bottom + 15; ++y)
+                    if (graph.GetPixel(x, y).GetBrightness() < 0.5f)
+                    {
+                        sum += x;
+                        ++dark;
+                    }
+            Assert.InRange(sum / dark, middle - 2, middle + 2);
+            Ui.call(result, "outputImage_MouseMove", new MouseEventArgs(MouseButtons.None, 0, (int)middle, bottom, 0));
             Assert.Equal("Generation 1, 0.0%", Ui.get<Label>(result, "coordinates").Text);
         }
 
