@@ -119,13 +119,17 @@ namespace GeneTracker
         public unsafe int getTextBoxInt( TextBox textBox) 
         {
             IntPtr intPointer = Marshal.StringToHGlobalAnsi(textBox.Text);
-            return Globals.atoi((sbyte*)intPointer.ToPointer());
+            int value = Globals.atoi((sbyte*)intPointer.ToPointer());
+            Marshal.FreeHGlobal(intPointer);
+            return value;
         }
 
         public unsafe float getTextBoxFloat( TextBox textBox) 
         {
             IntPtr intPointer = Marshal.StringToHGlobalAnsi(textBox.Text);
-            return (float)Globals.atof((sbyte*)intPointer.ToPointer());
+            float value = (float)Globals.atof((sbyte*)intPointer.ToPointer());
+            Marshal.FreeHGlobal(intPointer);
+            return value;
         }
         //calculates % correctly from trackbar minimum 0 and max 100
 
@@ -1352,6 +1356,7 @@ namespace GeneTracker
                     pointer = Marshal.StringToHGlobalAnsi(browser.FileNames[i]);
                     filename =  (sbyte*)pointer.ToPointer();
                     simPtr = Globals.Simulation_load(filename);
+                    Marshal.FreeHGlobal(pointer);
                     // Simulation_load returning null is treated as a file it could not read.
                     if (simPtr != null)
                     {
@@ -1359,6 +1364,7 @@ namespace GeneTracker
                         // fields through setSimulation.
                         SimulationParameters size = new SimulationParameters(simPtr);
                         size.Show();
+                        Globals.Simulation_free(simPtr);
                     }
                     else
                         MessageBox.Show("Invalid file format:\n" + browser.FileNames[i],
@@ -1413,8 +1419,10 @@ namespace GeneTracker
 
         private unsafe void fileSave_Click(object sender, EventArgs e)
         {
-            // Builds a fresh simulation from the current fields, the same way the Simulate button
-            // does.
+            // Validates and builds a fresh simulation from the current fields, the same way the
+            // Simulate button does.
+            if (errorsFound())
+                return;
             Simulation* simPtr = getSimulation();
             Globals.doFileSave(simPtr);
             // The simulation built here exists only to be saved, so it is freed right after

@@ -12,8 +12,8 @@ namespace GeneTracker {
 	public partial class SimulationResult : System.Windows.Forms.Form {
 		private System.Windows.Forms.Label label4;
 		public unsafe Simulation *simulation; //pointer to simulation data
-		public int prevMale=0; //set previous position in box for male
-		public int prevFemale=0; //set previou position in box for female
+		public int prevMale=-1; //set previous position in box for male
+		public int prevFemale=-1; //set previou position in box for female
 		public int prevGeneration; //set previous position in graph
 		public int prevGender=0; //previous gender
 		public GeneTrackerGraphics gtg; //draws the graphs into the output image

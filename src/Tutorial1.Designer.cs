@@ -31,6 +31,7 @@ namespace GeneTracker
 		{
 			IntPtr hglobal = Marshal.StringToHGlobalAnsi(textBox.Text);
 			int result = Globals.atoi((sbyte*)((void*)hglobal));
+			Marshal.FreeHGlobal(hglobal);
 			return result;
 		}
 
@@ -38,6 +39,7 @@ namespace GeneTracker
 		{
 			IntPtr hglobal = Marshal.StringToHGlobalAnsi(textBox.Text);
 			float result = (float)Globals.atof((sbyte*)((void*)hglobal));
+			Marshal.FreeHGlobal(hglobal);
 			return result;
 		}
 
@@ -58,25 +60,30 @@ namespace GeneTracker
 		{
 			IntPtr hglobal = Marshal.StringToHGlobalAnsi(this.maleCount.Text);
 			int num = Globals.atoi((sbyte*)((void*)hglobal));
+			Marshal.FreeHGlobal(hglobal);
 			bool result;
 			if ((ulong)(num - 1) <= 499999UL)
 			{
 				IntPtr hglobal2 = Marshal.StringToHGlobalAnsi(this.femaleCount.Text);
 				num = Globals.atoi((sbyte*)((void*)hglobal2));
+				Marshal.FreeHGlobal(hglobal2);
 				if ((ulong)(num - 1) <= 499999UL)
 				{
 					IntPtr hglobal3 = Marshal.StringToHGlobalAnsi(this.generations.Text);
 					num = Globals.atoi((sbyte*)((void*)hglobal3));
+					Marshal.FreeHGlobal(hglobal3);
 					if ((ulong)(num - 2) <= 9998UL)
 					{
 						IntPtr hglobal4 = Marshal.StringToHGlobalAnsi(this.crossoverSites.Text);
 						num = Globals.atoi((sbyte*)((void*)hglobal4));
+						Marshal.FreeHGlobal(hglobal4);
 						if ((ulong)(num - 1) <= 29999UL)
 						{
 							if (this.useGrowthRate.Checked)
 							{
 								IntPtr hglobal5 = Marshal.StringToHGlobalAnsi(this.growthRate.Text);
 								float num2 = (float)Globals.atof((sbyte*)((void*)hglobal5));
+								Marshal.FreeHGlobal(hglobal5);
 								if ((double)num2 < -100.0 || (double)num2 > 100.0)
 								{
 									MessageBox.Show("Growth rate must be a value between -100% and +100%.\n\n(We recommend less than 5% growth rate for a generation count over 20.)", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -86,10 +93,13 @@ namespace GeneTracker
 								num2 = (float)((double)num2 / 100.0 + 1.0);
 								IntPtr hglobal6 = Marshal.StringToHGlobalAnsi(this.maleCount.Text);
 								int num3 = Globals.atoi((sbyte*)((void*)hglobal6));
+								Marshal.FreeHGlobal(hglobal6);
 								IntPtr hglobal7 = Marshal.StringToHGlobalAnsi(this.femaleCount.Text);
 								int num4 = Globals.atoi((sbyte*)((void*)hglobal7));
+								Marshal.FreeHGlobal(hglobal7);
 								IntPtr hglobal8 = Marshal.StringToHGlobalAnsi(this.generations.Text);
 								num = Globals.atoi((sbyte*)((void*)hglobal8));
+								Marshal.FreeHGlobal(hglobal8);
 								for (int i = 0; i < num; i++)
 								{
 									num3 = (int)((double)((float)num3) * (double)num2 + 0.5);
