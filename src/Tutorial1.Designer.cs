@@ -30,7 +30,7 @@ namespace GeneTracker
 		public unsafe int getTextBoxInt(TextBox textBox)
 		{
 			IntPtr hglobal = Marshal.StringToHGlobalAnsi(textBox.Text);
-			int result = Globals.atoi((sbyte*)((void*)hglobal));
+			int result = Globals.atoi((sbyte*)hglobal.ToPointer());
 			Marshal.FreeHGlobal(hglobal);
 			return result;
 		}
@@ -38,104 +38,77 @@ namespace GeneTracker
 		public unsafe float getTextBoxFloat(TextBox textBox)
 		{
 			IntPtr hglobal = Marshal.StringToHGlobalAnsi(textBox.Text);
-			float result = (float)Globals.atof((sbyte*)((void*)hglobal));
+			float result = (float)Globals.atof((sbyte*)hglobal.ToPointer());
 			Marshal.FreeHGlobal(hglobal);
 			return result;
 		}
 
 		public float getTrackBarPercent(TrackBar trackBar)
 		{
-			double num = (double)((float)trackBar.Value);
-			float result = (float)(num / (double)((float)trackBar.Maximum));
-			return result;
+			return (float)trackBar.Value / trackBar.Maximum;
 		}
 
 		public void setTrackBarPercent(TrackBar trackBar, float percent)
 		{
-			trackBar.Value = (int)((double)((float)trackBar.Maximum) * (double)percent + 0.5);
+			trackBar.Value = (int)(trackBar.Maximum * (double)percent + 0.5);
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
-		public unsafe bool errorsFound()
+		public bool errorsFound()
 		{
-			IntPtr hglobal = Marshal.StringToHGlobalAnsi(this.maleCount.Text);
-			int num = Globals.atoi((sbyte*)((void*)hglobal));
-			Marshal.FreeHGlobal(hglobal);
-			bool result;
-			if ((ulong)(num - 1) <= 499999UL)
+			int count = this.getTextBoxInt(this.maleCount);
+			if (count >= 1 && count <= 500000)
 			{
-				IntPtr hglobal2 = Marshal.StringToHGlobalAnsi(this.femaleCount.Text);
-				num = Globals.atoi((sbyte*)((void*)hglobal2));
-				Marshal.FreeHGlobal(hglobal2);
-				if ((ulong)(num - 1) <= 499999UL)
+				count = this.getTextBoxInt(this.femaleCount);
+				if (count >= 1 && count <= 500000)
 				{
-					IntPtr hglobal3 = Marshal.StringToHGlobalAnsi(this.generations.Text);
-					num = Globals.atoi((sbyte*)((void*)hglobal3));
-					Marshal.FreeHGlobal(hglobal3);
-					if ((ulong)(num - 2) <= 9998UL)
+					count = this.getTextBoxInt(this.generations);
+					if (count >= 2 && count <= 10000)
 					{
-						IntPtr hglobal4 = Marshal.StringToHGlobalAnsi(this.crossoverSites.Text);
-						num = Globals.atoi((sbyte*)((void*)hglobal4));
-						Marshal.FreeHGlobal(hglobal4);
-						if ((ulong)(num - 1) <= 29999UL)
+						count = this.getTextBoxInt(this.crossoverSites);
+						if (count >= 1 && count <= 30000)
 						{
 							if (this.useGrowthRate.Checked)
 							{
-								IntPtr hglobal5 = Marshal.StringToHGlobalAnsi(this.growthRate.Text);
-								float num2 = (float)Globals.atof((sbyte*)((void*)hglobal5));
-								Marshal.FreeHGlobal(hglobal5);
-								if ((double)num2 < -100.0 || (double)num2 > 100.0)
+								float growth = this.getTextBoxFloat(this.growthRate);
+								if (growth < -100 || growth > 100)
 								{
 									MessageBox.Show("Growth rate must be a value between -100% and +100%.\n\n(We recommend less than 5% growth rate for a generation count over 20.)", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-									result = true;
-									return result;
+									return true;
 								}
-								num2 = (float)((double)num2 / 100.0 + 1.0);
-								IntPtr hglobal6 = Marshal.StringToHGlobalAnsi(this.maleCount.Text);
-								int num3 = Globals.atoi((sbyte*)((void*)hglobal6));
-								Marshal.FreeHGlobal(hglobal6);
-								IntPtr hglobal7 = Marshal.StringToHGlobalAnsi(this.femaleCount.Text);
-								int num4 = Globals.atoi((sbyte*)((void*)hglobal7));
-								Marshal.FreeHGlobal(hglobal7);
-								IntPtr hglobal8 = Marshal.StringToHGlobalAnsi(this.generations.Text);
-								num = Globals.atoi((sbyte*)((void*)hglobal8));
-								Marshal.FreeHGlobal(hglobal8);
-								for (int i = 0; i < num; i++)
+								growth = (float)(growth / 100.0 + 1.0);
+								int maleNum = this.getTextBoxInt(this.maleCount);
+								int femaleNum = this.getTextBoxInt(this.femaleCount);
+								count = this.getTextBoxInt(this.generations);
+								for (int i = 0; i < count; i++)
 								{
-									num3 = (int)((double)((float)num3) * (double)num2 + 0.5);
-									num4 = (int)((double)((float)num4) * (double)num2 + 0.5);
-									if (num3 < 0 || num4 < 0 || num4 + num3 < 0)
+									maleNum = (int)((float)maleNum * (double)growth + 0.5);
+									femaleNum = (int)((float)femaleNum * (double)growth + 0.5);
+									if (maleNum < 0 || femaleNum < 0 || femaleNum + maleNum < 0)
 									{
 										MessageBox.Show("Your growth rate and/or generation count is too high.", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-										result = true;
-										return result;
+										return true;
 									}
 								}
 							}
-							result = false;
-							return result;
+							return false;
 						}
 						MessageBox.Show("Crossover sites must be an integer between 1 and 30,000.", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-						result = true;
-						return result;
+						return true;
 					}
 					else
 					{
 						MessageBox.Show("Generation count must be an integer between 2 and 10,000.", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-						result = true;
-						return result;
+						return true;
 					}
 				}
 				else
 				{
 					MessageBox.Show("Female count must be an integer between 1 and 500,000.", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					result = true;
-					return result;
+					return true;
 				}
 			}
 			MessageBox.Show("Male count must be an integer between 1 and 500,000.", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-			result = true;
-			return result;
+			return true;
 		}
 
 		private void updateFields(object sender, EventArgs e)
@@ -145,8 +118,7 @@ namespace GeneTracker
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
@@ -1033,8 +1005,7 @@ namespace GeneTracker
 		{
 			this.percentInherited.Enabled = this.heritableDominance.Checked;
 			this.directlyInherited.Enabled = this.heritableDominance.Checked;
-			bool flag = !this.heritableDominance.Checked;
-			if (flag)
+			if (!this.heritableDominance.Checked)
 			{
 				this.reapplyDistribution.Checked = true;
 				this.directlyInherited.Checked = false;
@@ -1054,8 +1025,7 @@ namespace GeneTracker
 		{
 			Simulation* simulation = this.getSimulation();
 			SimulationParameters simulationParameters;
-			bool flag = simulation != null;
-			if (flag)
+			if (simulation != null)
 			{
 				simulationParameters = new SimulationParameters(simulation);
 			}
@@ -1080,8 +1050,7 @@ namespace GeneTracker
 
 		private void Tutorial1_KeyDown(object sender, KeyEventArgs e)
 		{
-			bool flag = e.KeyCode == Keys.Insert;
-			if (flag)
+			if (e.KeyCode == Keys.Insert)
 			{
 				Globals.doHelpHelp();
 			}
