@@ -137,8 +137,8 @@ namespace GeneTracker
         {
             // Divides by Maximum only, so the result is a fraction of 1 only when Minimum is 0, as
             // on every bar here. A value of 40 out of 100 gives 0.4.
-            float value = (float)trackBar.Value;
-            return value / (float)trackBar.Maximum;
+            float value = trackBar.Value;
+            return value / trackBar.Maximum;
         }
 
         public void setTrackBarPercent(TrackBar trackBar, float percent)
@@ -146,7 +146,7 @@ namespace GeneTracker
             // Rounds to the nearest tick rather than truncating. With Maximum 100, 0.374 gives
             // 37.4 + 0.5 = 37.9, which becomes 37, and 0.376 becomes 38. The result must lie
             // within the bar's Minimum..Maximum, or the Value setter throws.
-            trackBar.Value = (int)((float)trackBar.Maximum * percent + 0.5f);
+            trackBar.Value = (int)(trackBar.Maximum * percent + 0.5f);
         }
 
         public unsafe bool errorsFound()
@@ -215,8 +215,8 @@ namespace GeneTracker
                     // 20 * 1.05 + 0.5 = 21.5, which truncates to 21. Each generation rounds the
                     // previous generation's rounded count, so the growth compounds step by step
                     // rather than from the founding size.
-                    maleNum = (int)((float)maleNum * growth + 0.5f);
-                    femaleNum = (int)((float)femaleNum * growth + 0.5f);
+                    maleNum = (int)(maleNum * growth + 0.5f);
+                    femaleNum = (int)(femaleNum * growth + 0.5f);
                     // overflow problems
                     if (maleNum < 0 || femaleNum < 0 || maleNum + femaleNum < 0)
                     {
@@ -1362,8 +1362,8 @@ namespace GeneTracker
                     {
                         // The loaded simulation is passed to the new window, which fills its
                         // fields through setSimulation.
-                        SimulationParameters size = new SimulationParameters(simPtr);
-                        size.Show();
+                        SimulationParameters window = new SimulationParameters(simPtr);
+                        window.Show();
                         Globals.Simulation_free(simPtr);
                     }
                     else
